@@ -2,13 +2,13 @@ using System;
 
 namespace SharedOutcoreLibraries
 {
+    /// <summary>
+    /// A struct, so assigning a FolderItem copies name and rect together.
+    /// </summary>
     [Serializable]
     public struct FolderItem
     {
         public string name;
-        /// <summary>
-        /// A struct, so assigning a FolderItem copies name and rect together.
-        /// </summary>
         public DesktopIconRect rect;
     }
 }

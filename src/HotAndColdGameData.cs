@@ -7,11 +7,11 @@ namespace SharedOutcoreLibraries
     {
         public enum FolderStatus
         {
-            unknown,
-            correct,
             /// <summary>
             /// The default value is unknown, so an unset status never reads as a verdict.
             /// </summary>
+            unknown,
+            correct,
             incorrent
         }
 
